@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Boom : MonoBehaviour {
+
+	void AnimationEnd(){
+		Destroy(this.gameObject);
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+public class SmallIndex : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		// Snaps to this character's ground height, keeping x.
+		gameObject.transform.position = new Vector3(gameObject.transform.position.x, -3.919f,0);
+	}
+}
