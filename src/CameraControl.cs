@@ -254,10 +254,10 @@ public class CameraControl : MonoBehaviour {
 	 string hour;
 	 string minute;
 
-    // Builds a yyMMddHHmm number, e.g. 2:05 pm on 3 Jul 2024 gives 2407031405; it fits in Int32
-    // only because the year is cut to two digits.
+    // Builds a yMMddHHmm number, e.g. 2:05 pm on 3 Jul 2024 gives 407031405; the year is cut to
+    // its last digit so that the number stays under 10^9 and fits in Int32.
     year = now.Year.ToString();
-    year = year.Substring(2,2);
+    year = year.Substring(3,1);
 
 	month = now.Month.ToString();
     if(month.Length == 1){

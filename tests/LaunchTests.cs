@@ -2,7 +2,6 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class LaunchTests
 {
