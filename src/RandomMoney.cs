@@ -42,9 +42,8 @@ public class RandomMoney : MonoBehaviour {
                 wm = Random.Range(-5, 5);
             }
             Debug.Log(wm);
-            // The floor checks saved money, not the run total, so money already gained in this run
-            // is ignored; with 3 saved and -5 rolled, Money is set to 0.
-            if (PlayerPrefs.GetInt("MyMoney") + wm >= 0)
+            // A loss never takes the run's total below 0.
+            if (CameraControl.Money + wm >= 0)
             {
                 CameraControl.Money += wm;
             }

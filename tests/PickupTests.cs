@@ -1,0 +1,32 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 7: the pickups.</summary>
+public class PickupTests
+{
+    /// <summary>A random coin, caught while paused so that its roll is the next Random call; seed
+    /// 14 rolls -5.</summary>
+    static void CatchARandomCoinThatLoses(int coinsCaught)
+    {
+        Play.FromMenu("goplay", "MySnake=string:Ben", "MyMoney=int:3");
+        for (int i = 0; i < coinsCaught; i++) Play.DropOnSnake("Others/Money");
+        Play.Click("StopGame", "Stopgame");
+        Engine.Seed(14);
+        Play.DropOnSnake("Others/RandomMoney");
+    }
+
+    [Fact]
+    public void RandomCoinLossComesOffTheRunsTotal()
+    {
+        CatchARandomCoinThatLoses(10);
+        Assert.Equal(13 - 5, CameraControl.Money);
+        Assert.Equal(1, Play.Count("L_M(Clone)"));
+    }
+
+    [Fact]
+    public void RandomCoinLossNeverGoesBelowZero()
+    {
+        CatchARandomCoinThatLoses(0);
+        Assert.Equal(0, CameraControl.Money);
+    }
+}
