@@ -1,7 +1,7 @@
 using UnityEngine;
 /// <summary>
 /// Static fields act as shared game state. Power components overwrite Speed, point and wtime. Awake
-/// resets point and wtime but not Speed, so Speed keeps whatever the last writer set.
+/// resets all three to their base values, so a run never keeps the last run's speed.
 /// </summary>
 public class SnakeControl : MonoBehaviour {
     public static float Speed = 0.05f;
@@ -17,6 +17,7 @@ public class SnakeControl : MonoBehaviour {
         anim = GetComponent<Animator> ();
         point = 1;
 		wtime = 0.2f;
+		Speed = 0.05f;
         SnakeHp();
     }
 
