@@ -9,8 +9,8 @@ public class ScenesContorol : MonoBehaviour {
 
     void Start()
     {
-        // This assumes the menu already made "ButtonMusic(Clone)"; without it, the GetComponent
-        // call throws.
+        // This assumes the menu or the tutorial already made "ButtonMusic(Clone)"; without it, the
+        // GetComponent call throws.
         GameObject bt = GameObject.Find("ButtonMusic(Clone)");
         ButtonMusic = bt.GetComponent<AudioSource>();
         if (GameObject.Find("IndexMusic(Clone)"))

@@ -31,6 +31,8 @@ public class TeacherControl : MonoBehaviour {
 		ts = 0;
 		teacher = true;
 		upmath = true;
+		if (!GameObject.Find("ButtonMusic(Clone)"))
+			Instantiate(Resources.Load("Music/ButtonMusic"));
 	}
 	void Start () {
 		// Scoring and power timers stay frozen until the tutorial ends.
