@@ -55,3 +55,20 @@ public class GameOverTests
         Assert.Equal(4 + RangeAds.rangem, CameraControl.Money);
     }
 }
+
+/// <summary>Job 8's rule: the best score.</summary>
+public class BestScoreTests
+{
+    [Theory]
+    [InlineData(100, 100, false)]
+    [InlineData(30, 50, true)]
+    public void DeathSavesTheBestScoreOnlyWhenHigher(int best, int saved, bool newPoint)
+    {
+        Play.FromMenu("goplay", "MySnake=string:Ben", "MyScore=int:" + best);
+        Play.DropOnSnake("Others/Candy");
+        Play.DropOnSnake("GarbageEmpty/1");
+        Play.Frames(1);
+        Assert.Contains("MyScore=int:" + saved, Play.Prefs());
+        Assert.Equal(newPoint, Play.Find("NewPoint") != null);
+    }
+}

@@ -1,40 +1,26 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
-
+/// <summary>Job 1: the splash scene.</summary>
 public class LaunchTests
 {
-    static void Launch(string prefs)
-    {
-        Engine.Reset();
-        Engine.PrefsPath = prefs;
-        Engine.Scenes["icon"] = () => new GameObject("IconControl").AddComponent<IconControl>();
-        Engine.Scenes["teacher"] = () => { };
-        Engine.Scenes["index"] = () => { };
-        Engine.Load("icon");
-        for (int i = 0; i < 121; i++) Engine.Frame();
-    }
-
     [Fact]
-    public void FirstRunOwnsBenAndGoesToTheTutorialAfterTwoSeconds()
+    public void FirstRunOwnsBenAndOpensTheTutorialAfterTwoSeconds()
     {
-        string prefs = Path.GetTempFileName();
-        File.Delete(prefs);
-        Launch(prefs);
+        Play.Start("icon");
+        Play.Frames(119);
+        Assert.Equal("icon", Engine.CurrentScene);
+        Play.Frames(2);
         Assert.Equal("teacher", Engine.CurrentScene);
-        string saved = File.ReadAllText(prefs);
-        Assert.Contains("Ben=string:Yes", saved);
-        Assert.Contains("MySnake=string:Ben", saved);
-        Assert.Contains("Total=int:1", saved);
+        foreach (string saved in new[] { "Ben=string:Yes", "MySnake=string:Ben", "Total=int:1" })
+            Assert.Contains(saved, Play.Prefs());
     }
 
     [Fact]
-    public void LaterRunGoesToTheMenu()
+    public void LaterRunOpensTheMenu()
     {
-        string prefs = Path.GetTempFileName();
-        File.WriteAllText(prefs, "FristGame=string:No\n");
-        Launch(prefs);
+        Play.Start("icon", "FristGame=string:No");
+        Play.Frames(121);
         Assert.Equal("index", Engine.CurrentScene);
     }
 }

@@ -16,6 +16,21 @@ public class PickupTests
     }
 
     [Fact]
+    public void CoinCandyAndNoteAddWithTheirPopups()
+    {
+        Play.FromMenu("goplay", "MySnake=string:Ben", "MyMoney=int:3");
+        Play.DropOnSnake("Others/Money");
+        Play.DropOnSnake("Others/Candy");
+        Play.DropOnSnake("Others/BMusic1");
+        Assert.Equal(4, CameraControl.Money);
+        Assert.Equal(70, CameraControl.Score);
+        Assert.Equal("4", Play.Text("MoneyText"));
+        Assert.Equal("70", Play.Text("ScoreText"));
+        foreach (string shown in new[] { "U_M(Clone)", "U_P50(Clone)", "U_P20(Clone)", "CandyMusic(Clone)" })
+            Assert.Equal(1, Play.Count(shown));
+    }
+
+    [Fact]
     public void RandomCoinLossComesOffTheRunsTotal()
     {
         CatchARandomCoinThatLoses(10);

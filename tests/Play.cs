@@ -51,11 +51,12 @@ static class Play
 
     public static string Text(string name) => Find(name).GetComponent<Text>().text;
 
-    /// <summary>Puts a prefab's copy at the snake and runs two frames: its Start, then the
-    /// touch.</summary>
+    /// <summary>Puts a prefab's copy at the chosen snake, found as the scripts find it, and runs
+    /// two frames: its Start, then the touch.</summary>
     public static void DropOnSnake(string prefab)
     {
-        Object.Instantiate(Resources.Load(prefab), Snake().transform.position, new Quaternion(0, 0, 0, 1));
+        GameObject snake = Find(PlayerPrefs.GetString("MySnake") + "(Clone)");
+        Object.Instantiate(Resources.Load(prefab), snake.transform.position, new Quaternion(0, 0, 0, 1));
         Frames(2);
     }
 

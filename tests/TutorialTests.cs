@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -9,7 +8,6 @@ public class TutorialTests
     public void FirstLaunchTeachesPausesAndGivesAFreeEgg()
     {
         Play.Start("icon");
-        File.Delete(Engine.PrefsPath);
         Play.Frames(121);
         Assert.Equal("teacher", Engine.CurrentScene);
         TeacherControl teacher = Play.Find("TeacherControl").GetComponent<TeacherControl>();
