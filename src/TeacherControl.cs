@@ -197,9 +197,9 @@ public class TeacherControl : MonoBehaviour {
 			SnakeControl.state = 0;
 		}
 		// Walking right past x 3 finishes step 1. Walking back left past x 0 finishes step 2.
-		if(target.transform.position.x > 3f && ts==1){
+		if(ts==1 && target.transform.position.x > 3f){
 			ts = 2;
-		}else if(target.transform.position.x < 0f && ts==2){
+		}else if(ts==2 && target.transform.position.x < 0f){
 			ts = 3;
 		}
 	}

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -26,8 +28,13 @@ public class TutorialTests
         Play.Click("StopGame", "Startgame");
         Assert.True(CameraControl.Playing);
 
+        StringWriter log = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(log);
         Play.DropOnSnake("GarbageEmpty/1");
         Play.Frames(61);
+        Console.SetOut(console);
+        Assert.DoesNotContain("MissingReferenceException", log.ToString());
         Play.Click("FreeEgg", "Free");
         Assert.Contains("MyMoney=int:100", Play.Prefs());
         Assert.Contains("FristGame=string:No", Play.Prefs());

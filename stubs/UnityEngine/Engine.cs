@@ -92,7 +92,7 @@ namespace UnityEngine
         public static void Load(string scene)
         {
             foreach (GameObject go in objects.ToArray())
-                if (go.transform.parent is null && !go.keep) Remove(go);
+                if (!go.destroyed && go.transform.parent is null && !go.keep) Remove(go);
             holdAwake = true;
             try { Scenes[scene](); }
             finally { holdAwake = false; }
@@ -188,16 +188,17 @@ namespace UnityEngine
 
         static void Remove(GameObject go)
         {
+            if (go.destroyed) return;
             go.transform.parent = null;
             Drop(go);
         }
 
         static void Drop(GameObject go)
         {
+            foreach (Transform child in go.transform.children) Drop(child.gameObject);
             go.destroyed = true;
             foreach (Component c in go.components) c.destroyed = true;
             objects.Remove(go);
-            foreach (Transform child in go.transform.children) Drop(child.gameObject);
         }
 
         /// <summary>Calls a message on a behaviour, private ones included. An exception is reported

@@ -61,7 +61,11 @@ namespace UnityEngine
         internal bool keep, template, doomed;
 
         public string tag = "Untagged";
-        public Transform transform { get; }
+        readonly Transform own;
+        /// <summary>Throws once the object is destroyed, as in the engine.</summary>
+        public Transform transform => destroyed
+            ? throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.")
+            : own;
         public bool activeSelf { get; private set; } = true;
 
         internal bool activeInHierarchy =>
@@ -71,7 +75,7 @@ namespace UnityEngine
         public GameObject(string name)
         {
             this.name = name;
-            transform = new Transform { gameObject = this };
+            own = new Transform { gameObject = this };
             template = Engine.inPrefab;
             if (!template) Engine.objects.Add(this);
         }

@@ -74,6 +74,11 @@ namespace UnityEngine
         public static void LogError(object message) => Console.WriteLine("Error: " + message);
     }
 
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
+    }
+
     public static class Application
     {
         public static void Quit() => Engine.QuitRequested = true;
