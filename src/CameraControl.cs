@@ -254,10 +254,10 @@ public class CameraControl : MonoBehaviour {
 	 string hour;
 	 string minute;
 
-    // Builds a yMMddHHmm number, e.g. 2:05 pm on 3 Jul 2024 gives 407031405; the year is cut to
-    // its last digit so that the number stays under 10^9 and fits in Int32.
+    // Builds a yMMddHHmm number with the year counted from 2020, e.g. 2:05 pm on 3 Jul 2024 gives
+    // 407031405; it keeps growing across decades and fits in Int32 until the end of 2041.
     year = now.Year.ToString();
-    year = year.Substring(3,1);
+    year = (Int32.Parse(year) - 2020).ToString();
 
 	month = now.Month.ToString();
     if(month.Length == 1){

@@ -9,7 +9,7 @@ public class GameOverTests
     static int Stamp()
     {
         DateTime now = DateTime.Now;
-        return now.Year % 10 * 100000000 + now.Month * 1000000 + now.Day * 10000 + now.Hour * 100 + now.Minute;
+        return (now.Year - 2020) * 100000000 + now.Month * 1000000 + now.Day * 10000 + now.Hour * 100 + now.Minute;
     }
 
     static void DieInARun(params string[] prefs)
