@@ -256,8 +256,7 @@ public class CameraControl : MonoBehaviour {
 
     // Builds a yMMddHHmm number with the year counted from 2020, e.g. 2:05 pm on 3 Jul 2024 gives
     // 407031405; it keeps growing across decades and fits in Int32 until the end of 2041.
-    year = now.Year.ToString();
-    year = (Int32.Parse(year) - 2020).ToString();
+    year = (now.Year - 2020).ToString();
 
 	month = now.Month.ToString();
     if(month.Length == 1){
