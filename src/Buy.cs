@@ -8,8 +8,8 @@ public class Buy : MonoBehaviour {
 	void Start () {
 	 	  GameObject ButtonM  = GameObject.Find("ButtonMusic(Clone)");
 		  ButtonMusic = ButtonM.GetComponent<AudioSource> ();
-		  GameObject Musice  = GameObject.Find("IndexMusic(Clone)");
-		  IndexMusic  = Musice.GetComponent<AudioSource> ();
+		  GameObject IndexM  = GameObject.Find("IndexMusic(Clone)");
+		  IndexMusic  = IndexM.GetComponent<AudioSource> ();
 	}
 	
 	// Update is called once per frame

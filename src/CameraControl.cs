@@ -161,8 +161,8 @@ public class CameraControl : MonoBehaviour {
         if (time1 > falltime)
         {
            // One chance in ten to drop two pieces at once.
-           int clearGarbage = Random.Range(0, 10);
-            if(clearGarbage == 0){
+           int doubleDrop = Random.Range(0, 10);
+            if(doubleDrop == 0){
                 avgarbage = Random.Range(1, 10);
                 var garbage = Resources.Load("GarbageEmpty/" + avgarbage);
                 // Integer Random.Range with its arguments reversed still returns a value between

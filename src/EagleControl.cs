@@ -65,17 +65,17 @@ public class EagleControl : MonoBehaviour {
             // With x starting at -16.8 and a roll of 3, the first drop comes once x passes -13.8.
             if (now > next)
             {
-                Object PickEgg = Resources.Load("Eagle/Stool");
-                Vector3 V2 = new Vector3(gameObject.transform.position.x - 0.025f, gameObject.transform.position.y-1.162f, 0);
-                Instantiate(PickEgg, V2, gameObject.transform.rotation);
+                Object OStool = Resources.Load("Eagle/Stool");
+                Vector3 V3 = new Vector3(gameObject.transform.position.x - 0.025f, gameObject.transform.position.y-1.162f, 0);
+                Instantiate(OStool, V3, gameObject.transform.rotation);
                 next = gameObject.transform.position.x + andmath;
             }
         }
         else if(Ee==1&&now<next)
         {
-            Object PickEgg = Resources.Load("Eagle/Stool");
-            Vector3 V2 = new Vector3(gameObject.transform.position.x - 0.025f, gameObject.transform.position.y - 1.162f, 0);
-            Instantiate(PickEgg, V2, gameObject.transform.rotation);
+            Object OStool = Resources.Load("Eagle/Stool");
+            Vector3 V3 = new Vector3(gameObject.transform.position.x - 0.025f, gameObject.transform.position.y - 1.162f, 0);
+            Instantiate(OStool, V3, gameObject.transform.rotation);
             next = gameObject.transform.position.x - andmath;
         }
     }

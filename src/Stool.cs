@@ -21,8 +21,8 @@ public class Stool : MonoBehaviour {
         if (gameObject.transform.position.y <= -4.292f)
         {
             Destroy(gameObject);
-            Object ODizzy = Resources.Load("GarbageEmpty/Boom");
-            Instantiate(ODizzy, new Vector2(gameObject.transform.position.x, -4.666f), new Quaternion(0, 0, 0, 0));
+            Object OBoom = Resources.Load("GarbageEmpty/Boom");
+            Instantiate(OBoom, new Vector2(gameObject.transform.position.x, -4.666f), new Quaternion(0, 0, 0, 0));
         }
         /*自行销毁*/
     }

@@ -87,13 +87,13 @@ public class Wood : MonoBehaviour {
                 int q = 0;
                 // The position is read after Destroy, which only takes effect at the end of the
                 // frame, so it is still valid.
-                Vector3 You = new Vector3(gameObject.transform.position.x,-4.51f, 0);
+                Vector3 OnwoodV3 = new Vector3(gameObject.transform.position.x,-4.51f, 0);
                 if (Random.Range(0, 2) == 1)
                 {
                     q = 180;
                 }
-                Object Oo = Resources.Load("Wood/Onwood");
-                Instantiate(Oo, You, Quaternion.Euler(0,q,0));
+                Object OOnwood = Resources.Load("Wood/Onwood");
+                Instantiate(OOnwood, OnwoodV3, Quaternion.Euler(0,q,0));
             }
         }
     }

@@ -8,8 +8,8 @@ public class watter : MonoBehaviour {
         // On reaching the floor it is replaced by a splash effect.
         if (gameObject.transform.position.y < -4.66)
         {
-            Object ODizzy = Resources.Load("Firehy/Watterboom");
-            Instantiate(ODizzy, gameObject.transform.position, gameObject.transform.rotation);
+            Object OWatterboom = Resources.Load("Firehy/Watterboom");
+            Instantiate(OWatterboom, gameObject.transform.position, gameObject.transform.rotation);
             Destroy(gameObject);
         }
     }
