@@ -56,12 +56,12 @@ public class BagControl : MonoBehaviour
                 string state = PlayerPrefs.GetString(SnakeName[i]);
                 if (state == "Yes")
                 {
-                    Object sn = Resources.Load("Snake/BagShow/" + SnakeName[i]) as GameObject;
+                    Object sn = Resources.Load("Snake/BagShow/" + SnakeName[i]);
                     Instantiate(sn, new Vector3(Fwidth, Fheight, 0), new Quaternion(0, 0, 0, 0));
                 }
                 else
                 {
-                    Object sn = Resources.Load("Snake/BagShow/No") as GameObject;
+                    Object sn = Resources.Load("Snake/BagShow/No");
                     Instantiate(sn, new Vector3(Fwidth, Fheight, 0), new Quaternion(0, 0, 0, 0));
                 }
                 Fwidth += 1.8f;
@@ -73,12 +73,12 @@ public class BagControl : MonoBehaviour
                 string state = PlayerPrefs.GetString(SnakeName[i]);
                 if (state == "Yes")
                 {
-                    Object sn = Resources.Load("Snake/BagShow/" + SnakeName[i]) as GameObject;
+                    Object sn = Resources.Load("Snake/BagShow/" + SnakeName[i]);
                     Instantiate(sn, new Vector3(Fwidth, Fheight, 0), new Quaternion(0, 0, 0, 0));
                 }
                 else
                 {
-                    Object sn = Resources.Load("Snake/BagShow/No") as GameObject;
+                    Object sn = Resources.Load("Snake/BagShow/No");
                     Instantiate(sn, new Vector3(Fwidth, Fheight, 0), new Quaternion(0, 0, 0, 0));
                 }
                 Fwidth += 1.8f;

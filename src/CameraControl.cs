@@ -47,7 +47,7 @@ public class CameraControl : MonoBehaviour {
         Fsnake = "Ben";
         Snake = PlayerPrefs.GetString("MySnake", Fsnake);
         // The prefab name must match the MySnake value stored from the bag.
-        UnityEngine.Object sn = Resources.Load("Snake/" + Snake) as GameObject;
+        UnityEngine.Object sn = Resources.Load("Snake/" + Snake);
         UnityEngine.Object.Instantiate(sn, new Vector3(0, -3.975f, 0), new Quaternion(0, 0, 0, 0));
 
         Playing = true;

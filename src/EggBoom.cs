@@ -8,7 +8,6 @@ public class EggBoom : MonoBehaviour {
 	public GameObject img,sname;
 	// Use this for initialization
 	void Start () {
-			AudioSource HA = happy.GetComponent<AudioSource> ();
 	}
 	public void MakeSnake(){
 		// NewSn is set by EggControl.Awake in the same scene before this runs.
