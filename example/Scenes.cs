@@ -12,7 +12,7 @@ public static class Scenes
         Prefabs();
         Engine.Scenes["icon"] = () => Obj("IconControl").AddComponent<IconControl>();
         Engine.Scenes["index"] = Index;
-        Engine.Scenes["playing"] = () => Playing();
+        Engine.Scenes["playing"] = Playing;
         Engine.Scenes["teacher"] = Teacher;
         Engine.Scenes["Bag"] = Bag;
         Engine.Scenes["egg"] = Egg;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 5: control and score.</summary>
+/// <summary>Control and score.</summary>
 public class ControlTests
 {
     [Fact]

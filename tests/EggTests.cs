@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 11: buying an egg; job 12: the egg; job 13: the bag.</summary>
+/// <summary>Buying an egg, the egg, and the bag.</summary>
 public class EggTests
 {
     const string Owner = "Ben=string:Yes", Chosen = "MySnake=string:Ben";

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 and 9: the game over, its ad offer and the ads.</summary>
+/// <summary>The game over, its ad offer and the ads.</summary>
 public class GameOverTests
 {
     /// <summary>CameraControl's yMMddHHmm stamp of now.</summary>
@@ -56,7 +56,7 @@ public class GameOverTests
     }
 }
 
-/// <summary>Job 8's rule: the best score.</summary>
+/// <summary>The rule of the best score.</summary>
 public class BestScoreTests
 {
     [Theory]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: the splash scene.</summary>
+/// <summary>The splash scene.</summary>
 public class LaunchTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Job 3: the menu; job 15: the sounds that outlive a scene.</summary>
+/// <summary>The menu, and the sounds that outlive a scene.</summary>
 public class MenuTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10: pause, resume and home.</summary>
+/// <summary>Pause, resume and home.</summary>
 public class PauseTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 7: the pickups.</summary>
+/// <summary>The pickups.</summary>
 public class PickupTests
 {
     /// <summary>A random coin, caught while paused so that its roll is the next Random call; seed

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 14: the snakes' powers and their HP bars.</summary>
+/// <summary>The snakes' powers and their HP bars.</summary>
 public class PowerTests
 {
     /// <summary>Starts a run with the snake untagged, so that nothing hits it while it

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 4: a run; job 6: its hazards and death.</summary>
+/// <summary>A run, its hazards and death.</summary>
 public class RunTests
 {
     static Transform StartRun(string snake = "Ben")

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 2: the tutorial of a first launch, its pause, and the free egg.</summary>
+/// <summary>The tutorial of a first launch, its pause, and the free egg.</summary>
 public class TutorialTests
 {
     [Fact]
