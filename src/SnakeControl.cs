@@ -80,9 +80,9 @@ public class SnakeControl : MonoBehaviour {
         // Takes the first object tagged "snake" and its HpCanvas child by path. If either is
         // missing, the inspector value stays.
         if (GameObject.FindGameObjectWithTag ("snake")) {
-            GameObject gg = GameObject.FindGameObjectWithTag ("snake");
-            if (GameObject.Find (gg.name + "/HpCanvas")) {
-                S_HpCanvs = GameObject.Find (gg.name + "/HpCanvas");
+            GameObject snake = GameObject.FindGameObjectWithTag ("snake");
+            if (GameObject.Find (snake.name + "/HpCanvas")) {
+                S_HpCanvs = GameObject.Find (snake.name + "/HpCanvas");
             }
         }
     }
