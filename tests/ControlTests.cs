@@ -7,8 +7,7 @@ public class ControlTests
     [Fact]
     public void TouchAndArrowKeysMoveTheSnakeAndHoldingScores()
     {
-        Play.FromMenu("goplay", "MySnake=string:Ben");
-        Transform snake = Play.Snake().transform;
+        Transform snake = Play.StartRun();
         Play.Hold(0.75f, 60);
         Assert.Equal(3f, snake.position.x, 3);
         Assert.Equal(4, CameraControl.Score);
@@ -28,8 +27,7 @@ public class ControlTests
     [Fact]
     public void HoldingOutsideTheBoundsScoresNothing()
     {
-        Play.FromMenu("goplay", "MySnake=string:Ben");
-        Play.Snake().transform.position = new Vector3(15.1f, -3.975f, 0);
+        Play.StartRun().position = new Vector3(15.1f, -3.975f, 0);
         Play.Hold(0.75f, 30);
         Assert.Equal(0, CameraControl.Score);
     }

@@ -7,8 +7,7 @@ public class PauseTests
     [Fact]
     public void PauseStopsTheRunResumeGoesOnAndHomeOpensTheMenu()
     {
-        Play.FromMenu("goplay", "MySnake=string:Ben");
-        Transform snake = Play.Snake().transform;
+        Transform snake = Play.StartRun();
         Play.Click("StopGame", "Stopgame");
         Assert.False(CameraControl.Playing);
         foreach (string shown in new[] { "Mask", "StartButton", "HomeButton" }) Assert.NotNull(Play.Find(shown));

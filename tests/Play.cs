@@ -29,6 +29,13 @@ static class Play
         Frames(2);
     }
 
+    /// <summary>Starts a run from the menu with the given snake chosen, and gives the snake.</summary>
+    public static Transform StartRun(string snake = "Ben")
+    {
+        FromMenu("goplay", "MySnake=string:" + snake);
+        return Snake().transform;
+    }
+
     public static void Frames(int count)
     {
         for (int i = 0; i < count; i++) Engine.Frame();

@@ -8,8 +8,7 @@ public class PowerTests
     /// charges.</summary>
     static GameObject Run(string snake)
     {
-        Play.FromMenu("goplay", "MySnake=string:" + snake);
-        GameObject go = Play.Snake();
+        GameObject go = Play.StartRun(snake).gameObject;
         go.tag = "Untagged";
         return go;
     }

@@ -5,12 +5,6 @@ using Xunit;
 /// <summary>A run, its hazards and death.</summary>
 public class RunTests
 {
-    static Transform StartRun(string snake = "Ben")
-    {
-        Play.FromMenu("goplay", "MySnake=string:" + snake);
-        return Play.Snake().transform;
-    }
-
     /// <summary>Runs frames with the snake untagged, so that nothing hits it, and gives the names
     /// of the objects seen.</summary>
     static HashSet<string> Watch(int frames)
@@ -28,7 +22,7 @@ public class RunTests
     [Fact]
     public void ARunDropsEverythingOnItsTimersAndRampsUp()
     {
-        StartRun();
+        Play.StartRun();
         HashSet<string> seen = Watch(45 * 60);
         string[] falling = { "Money(Clone)", "RandomMoney(Clone)", "Candy(Clone)", "Wood(Clone)", "Eagle(Clone)", "Stool(Clone)" };
         Assert.Subset(seen, new HashSet<string>(falling));
@@ -39,7 +33,7 @@ public class RunTests
     [Fact]
     public void TheCameraFollowsTheSnakeWithinItsClamp()
     {
-        Transform snake = StartRun();
+        Transform snake = Play.StartRun();
         Transform camera = Play.Find("Main Camera").transform;
         snake.position = new Vector3(5, -3.975f, 0);
         Play.Frames(1);
@@ -55,7 +49,7 @@ public class RunTests
     [InlineData("Eagle/Stool", "Small")]
     public void AHitStopsPlayAndShowsTheDeadSnake(string hazard, string snake)
     {
-        StartRun(snake);
+        Play.StartRun(snake);
         Play.DropOnSnake(hazard);
         Assert.False(CameraControl.Playing);
         Assert.True(CameraControl.GameOver);
@@ -68,7 +62,7 @@ public class RunTests
     [Fact]
     public void ALogOnTheFloorLeavesABoomAndALeftoverLogGoesAfterEightSeconds()
     {
-        StartRun();
+        Play.StartRun();
         Object.Instantiate(Resources.Load("Wood/Wood"), new Vector3(-8, -4.1f, 0), new Quaternion(0, 0, 0, 1));
         Object.Instantiate(Resources.Load("Wood/Onwood"), new Vector3(8, -4.51f, 0), new Quaternion(0, 0, 0, 1));
         Play.Frames(2);
@@ -82,7 +76,7 @@ public class RunTests
     [Fact]
     public void TheEagleCrossesAndDropsStools()
     {
-        StartRun();
+        Play.StartRun();
         Object.Instantiate(Resources.Load("Eagle/Eagle"));
         Assert.Contains("Stool(Clone)", Watch(700));
         Assert.Null(Play.Find("Eagle(Clone)"));
@@ -91,7 +85,7 @@ public class RunTests
     [Fact]
     public void TheHydrantSpoutsWaterAndItsSprayShowsTheWaterOverlay()
     {
-        Transform snake = StartRun();
+        Transform snake = Play.StartRun();
         Play.Frames(121);
         Assert.NotNull(Play.Find("Watterboom(Clone)"));
         Firehy hydrant = Play.Find("Firehy").GetComponent<Firehy>();
